@@ -117,7 +117,7 @@ namespace JalveBex
 		{
 			for(int i=0; i<dataSetUrls.Tables["url"].Rows.Count; i++)
 			{
-				if(dataSetUrls.Tables.Contains("lastmod"))
+				if(dataSetUrls.Tables["url"].Columns.Contains("lastmod"))
 				{
 					if(dataSetUrls.Tables["url"].Rows[i]["lastmod"].ToString() != "none" && dataSetUrls.Tables["url"].Rows[i]["lastmod"].ToString() != "")
 					{

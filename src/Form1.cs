@@ -1338,7 +1338,7 @@ namespace JalveBex
 
 		private void FileEnter(object sender, System.EventArgs e)
 		{
-			this.LastChangedDateTimePicker.Text = DateTime.Today.ToShortTimeString();
+			this.LastChangedDateTimePicker.Text = DateTime.Today.ToShortDateString();
 		}
 				
 		private void GeneralChecked(object sender, System.EventArgs e)
@@ -2274,10 +2274,10 @@ namespace JalveBex
 			//From XML file
 				try
 				{
-					// The schema collection is loaded from the sitemap schema address when Add
-					// runs, before the file is read.
+					// The schema collection is loaded from the sitemap schema beside the executable
+					// when Add runs, before the file is read.
 					XmlSchemaCollection SitemapSchema = new XmlSchemaCollection();									  
-					SitemapSchema.Add(null, "http://www.google.com/schemas/sitemap/0.84/sitemap.xsd");
+					SitemapSchema.Add(null, Path.Combine(Application.StartupPath, "sitemap.xsd"));
 					
 					XmlTextReader LocalFileReader = new XmlTextReader(openFileDialog1.FileName);
 					// A DOCTYPE in the file raises XmlException, which the first catch reports.
@@ -2293,7 +2293,9 @@ namespace JalveBex
 					// passed.
 					DataSet ds = new DataSet();
 					ds.ReadXml(openFileDialog1.FileName);
-					this.dataseturls.DataSetUrls = ds.Copy();
+					// Merged into the url table, which has all four columns even where the file
+					// leaves an optional element out.
+					this.dataseturls.DataSetUrls.Tables["url"].Merge(ds.Tables["url"]);
 					this.dataseturls.validatedates();
 				
 				}
