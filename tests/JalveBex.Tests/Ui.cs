@@ -128,6 +128,8 @@ namespace JalveBex.Tests
 			{ "/target.html", "<a href=\"/via-redirect.html\">via</a>" },
 			{ "/via-redirect.html", "found through the redirect" },
 			{ "/slow.html", "slow" },
+			{ "/d1/", "<a href=\"z.html\">Z</a>" },
+			{ "/d1/d2/p.html", "<a href=\"../../../up.html\">up</a> <a href=\"../x.html\">X</a> <a href=\"y.html\">Y</a> <a href=\"q.html?a=1\">Q</a> <a href=\"/\">home</a> <a href=\"private-page.html\">P</a>" },
 		};
 
 		public Site()
