@@ -1904,6 +1904,8 @@ namespace JalveBex
 			//Retrieve Current Selected Row Information
 			BindingManagerBase bm=this.UrlsDataGrid.BindingContext[this.UrlsDataGrid.DataSource,this.UrlsDataGrid.DataMember];
 			DataRow fila=((DataRowView) bm.Current).Row;		
+			// Leaves the cell being edited without writing its text back over the dialog's changes.
+			this.UrlsDataGrid.EndEdit(this.UrlsDataGrid.TableStyles[0].GridColumnStyles[this.UrlsDataGrid.CurrentCell.ColumnNumber],bm.Position,true);
 			editUrl frm=new editUrl(this.dataseturls,fila);					
 			frm.ShowDialog(this);
 			// Commits the dialog's edits, so the rows no longer show as modified when the map is

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.GZip;
 using Xunit;
@@ -48,6 +49,7 @@ namespace JalveBex.Tests
 			for (int i = 0; i < cells.Length; i += 4)
 				data.addUrlRow(cells[i], cells[i + 1], cells[i + 2], cells[i + 3]);
 			Ui.Set(form, "dataseturls", data);
+			typeof(Form1).GetMethod("GenerateDataGridStylesOkURLs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 			Ui.Get<DataGrid>(form, "UrlsDataGrid").DataSource = data.DataSetUrls.Tables["url"];
 			Ui.Get<TabControl>(form, "ViewFileTap").SelectedTab = Ui.Get<TabPage>(form, "FileGenerationTab");
 			return data;
@@ -161,6 +163,7 @@ namespace JalveBex.Tests
 		{
 			DataTable urls = Rows("http://site.example/", "none", "none", "none", "http://site.example/a.html", "2005-06-01", "daily", "0.5").DataSetUrls.Tables["url"];
 			List<string> shown = new List<string>();
+			DataGrid grid = Ui.Get<DataGrid>(form, "UrlsDataGrid");
 			Ui.Answering(() => Ui.Click(form, "UrlsDataGrid_DoubleClick"), delegate(Form f)
 			{
 				shown.Add(Ui.Get<TextBox>(f, "textBoxLoc").Text + " " + Ui.Get<CheckBox>(f, "checkBoxInclude").Checked);
@@ -171,10 +174,10 @@ namespace JalveBex.Tests
 				Ui.Get<ComboBox>(f, "comboBoxChangeFreq").SelectedItem = "Monthly";
 				Ui.Press(f, "Save");
 			});
+			grid.CurrentRowIndex = 1;
 			Assert.Equal(new[] { "http://site.example/ False" }, shown);
 			Assert.Equal(new object[] { "http://site.example/edited.html", "2006-02-03", "monthly", "1.0" }, urls.Rows[0].ItemArray);
 
-			Ui.Get<DataGrid>(form, "UrlsDataGrid").CurrentRowIndex = 1;
 			Ui.Answering(() => Ui.Click(form, "UrlsDataGrid_DoubleClick"), delegate(Form f)
 			{
 				shown.Add(Ui.Get<ComboBox>(f, "comboBoxChangeFreq").Text + " " + Ui.Get<ComboBox>(f, "comboBoxPriority").Text + " " + Ui.Get<DateTimePicker>(f, "dateTimePickerLastMod").Value.ToString("yyyy-MM-dd"));
