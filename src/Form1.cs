@@ -1755,16 +1755,18 @@ namespace JalveBex
 			this.StatusLabel.Text = "Processing...";			
 			this.DisableControls();
 			this.ExtractLinksButton.Enabled = false;
+			this.LoadMap.Enabled = false;
 			this.labelURLsToProcess.Text = "1";
 			this.FileTextBox.Text = "";
 			Application.DoEvents();
 			// Fresh stacks and tables for every run. The workers receive these stacks by ref, so
-			// none of them may be replaced while a crawl is running.
-			processedUrls = new Stack();
-			urlsToProcess = new Stack();
-			failedURLs = new Stack();
-			okURLs = new Stack();		
-			Filtered = new Stack();
+			// none of them may be replaced while a crawl is running; they are synchronized because
+			// the workers push to them while this thread reads them.
+			processedUrls = Stack.Synchronized(new Stack());
+			urlsToProcess = Stack.Synchronized(new Stack());
+			failedURLs = Stack.Synchronized(new Stack());
+			okURLs = Stack.Synchronized(new Stack());		
+			Filtered = Stack.Synchronized(new Stack());
 			datapros = new DataSetClass();
 			dtFailedURLs = new DataTable();
 			dataseturls = new DataSetClass();				
@@ -1902,7 +1904,9 @@ namespace JalveBex
 		private void doubleClick()
 		{
 			//Retrieve Current Selected Row Information
+			if(this.UrlsDataGrid.DataSource == null) return;
 			BindingManagerBase bm=this.UrlsDataGrid.BindingContext[this.UrlsDataGrid.DataSource,this.UrlsDataGrid.DataMember];
+			if(bm.Count == 0) return;
 			DataRow fila=((DataRowView) bm.Current).Row;		
 			// Leaves the cell being edited without writing its text back over the dialog's changes.
 			this.UrlsDataGrid.EndEdit(this.UrlsDataGrid.TableStyles[0].GridColumnStyles[this.UrlsDataGrid.CurrentCell.ColumnNumber],bm.Position,true);
@@ -1993,7 +1997,7 @@ namespace JalveBex
 					// The count is raised before Start. Between Start and the worker queueing its
 					// links, the loop condition still sees an active thread and does not end
 					// early.
-					Processor.threadCount++;				
+					Interlocked.Increment(ref Processor.threadCount);				
 					t.Start();
 				}
 			
@@ -2290,6 +2294,7 @@ namespace JalveBex
 					// Reading to the end is what triggers schema validation. With no handler
 					// attached, the first validation error is thrown and caught below.
 					while(XmlValidator.Read()){}
+					XmlValidator.Close();
 
 					// The data is read a second time into a DataSet only after validation has
 					// passed.
@@ -2374,8 +2379,8 @@ namespace JalveBex
 		private void EnterClick(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			// '\r' is the character the Enter key sends, so pressing Enter in the address box
-			// starts the crawl.
-			if(e.KeyChar=='\r')  // Check for the Enter key.
+			// starts the crawl, unless one is running and Extract Links is disabled.
+			if(e.KeyChar=='\r' && this.ExtractLinksButton.Enabled)  // Check for the Enter key.
 			{
 				this.ExtractLinksButton_Click(sender,e);
 			}

@@ -197,7 +197,7 @@ namespace JalveBex
                                 {
                                     int index = chek.IndexOf("../");
                                     int size = chek.Length;
-                                    chek = chek.Substring(index + "../".Length, size - "../".Length);
+                                    chek = chek.Substring(index + "../".Length, size - index - "../".Length);
                                     count++;
                                 }
                                 // For each "../", one level is dropped from the page's directory.
@@ -256,7 +256,7 @@ namespace JalveBex
             finally
             {
                 Thread t = Thread.CurrentThread;
-                threadCount--;
+                Interlocked.Decrement(ref threadCount);
                 t.Abort();
             }
         }

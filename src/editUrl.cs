@@ -32,7 +32,7 @@ namespace JalveBex
 			string lastmod = row["lastmod"].ToString();
 			if(lastmod != "none" && lastmod != "")
 			{
-				this.dateTimePickerLastMod.Value = DateTime.Parse(lastmod);
+				this.dateTimePickerLastMod.Value = DateTime.Parse(lastmod, System.Globalization.CultureInfo.InvariantCulture);
 				this.checkBoxInclude.Checked = true;
 			}
 			// FindStringExact ignores case, so "daily" selects "Daily"; an unknown value selects None.

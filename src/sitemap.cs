@@ -83,9 +83,9 @@ namespace JalveBex
 					sLastMod = row["lastmod"].ToString();
 				}
 				fDate = new DateTime();
-				// DateTime.Parse reads the text in the current culture and throws on text it
+				// DateTime.Parse reads the text in the invariant culture and throws on text it
 				// cannot read, even for rows later skipped.
-				fDate = DateTime.Parse(sLastMod);
+				fDate = DateTime.Parse(sLastMod, CultureInfo.InvariantCulture);
 				DateTimeFormatInfo fi = new CultureInfo("en-US",false).DateTimeFormat;
 				sLastMod = fDate.ToString("s");
 				// Sortable format "s" gives yyyy-MM-ddTHH:mm:ss; the first 10 characters keep only

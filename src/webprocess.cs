@@ -58,8 +58,8 @@ namespace JalveBex
 
 				response = myHttpWebRequest.GetResponse();  
 				Stream responseStream = response.GetResponseStream();   
-				// The body is always decoded as ASCII, whatever charset the server declares.
-				StreamReader retrieve = new StreamReader(responseStream, Encoding.GetEncoding("ascii"));
+				// The body is always decoded as UTF-8, whatever charset the server declares.
+				StreamReader retrieve = new StreamReader(responseStream, Encoding.UTF8);
 				webpage = retrieve.ReadToEnd();
 				retrieve.Close();
 				retrieve = null;
@@ -72,6 +72,7 @@ namespace JalveBex
 				//catch file not found
 			catch(WebException webex)
 			{
+				if(webex.Response != null) webex.Response.Close();
 				// The outcome is found by searching the exception text, so a 404 is recognised
 				// only by the "(404)" marker in that text.
 				if(webex.ToString().IndexOf("(404)") > 0) 
@@ -80,7 +81,7 @@ namespace JalveBex
 					return ("");
 				}
 					//catch timeout
-				else if(webex.ToString().IndexOf("timed-out") > 0) 
+				else if(webex.Status == WebExceptionStatus.Timeout) 
 				{
 					ResponseCode = ResponseCodes.TimedOut;
 					return ("");
@@ -101,6 +102,7 @@ namespace JalveBex
 			catch (Exception)  
 			{             
 					//catch everything else
+				ResponseCode = ResponseCodes.Other;
 			}
 			return webpage;
 		}

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.GZip;
 using Xunit;
@@ -64,7 +66,16 @@ namespace JalveBex.Tests
 		public void CrawlsTheWholeSiteIntoTheListsAndTheChart()
 		{
 			Ui.Set(form, "filters", "private");
+			// Enter pressed in the address box while the crawl runs starts no second crawl.
+			System.Windows.Forms.Timer enter = new System.Windows.Forms.Timer { Interval = 50 };
+			enter.Tick += delegate
+			{
+				enter.Stop();
+				typeof(Form1).GetMethod("EnterClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyPressEventArgs('\r') });
+			};
+			enter.Start();
 			Crawl(site.Url("/"));
+			enter.Dispose();
 
 			string[] ok = { site.Url("/"), site.Url("/a.html"), site.Url("/c.html"), site.Url("/dir/b.html") };
 			Assert.Equal(ok, Listed("UrlsDataGrid", "loc"));
@@ -135,6 +146,14 @@ namespace JalveBex.Tests
 			Assert.Contains("<loc>http://site.example/a.html</loc>\n  </url>", xml.Replace("\r", ""));
 			Assert.Equal(2, xml.Split(new[] { "<url>" }, StringSplitOptions.None).Length - 1);
 
+			// A machine with another culture and calendar writes the same dates.
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("th-TH");
+			Ui.Get<RichTextBox>(form, "FileTextBox").Text = "";
+			try { Ui.Click(form, "buttonGenerateGoogle_Click"); }
+			finally { Thread.CurrentThread.CurrentCulture = culture; }
+			Assert.Contains("<lastmod>2005-06-01</lastmod>", Map());
+
 			Ui.Click(form, "buttonGenerateTXT_Click");
 			Assert.Equal("http://site.example/\nhttp://site.example/a.html\n", Map());
 		}
@@ -161,6 +180,10 @@ namespace JalveBex.Tests
 		[Fact]
 		public void EditsDeletesAndAddsRows()
 		{
+			// A double click before any crawl, or on an empty list, opens nothing.
+			Ui.Click(form, "UrlsDataGrid_DoubleClick");
+			Rows();
+			Ui.Click(form, "UrlsDataGrid_DoubleClick");
 			DataTable urls = Rows("http://site.example/", "none", "none", "none", "http://site.example/a.html", "2005-06-01", "daily", "0.5").DataSetUrls.Tables["url"];
 			List<string> shown = new List<string>();
 			DataGrid grid = Ui.Get<DataGrid>(form, "UrlsDataGrid");

@@ -44,8 +44,9 @@ namespace JalveBex.Tests
 			Process(site.Url("/d1/d2/p.html?x=1"), "private");
 
 			Assert.Equal(new[] { site.Url("/d1/d2/p.html?x=1") }, Sorted(ok));
-			// ../ steps beyond the root stop at the root; "/" is the root without its slash.
-			Assert.Equal(new[] { site.Root, site.Url("/d1/d2/q.html?a=1"), site.Url("/d1/d2/y.html"), site.Url("/d1/x.html"), site.Url("/up.html") }, Sorted(queued));
+			// ../ steps beyond the root stop at the root, also after a folder name; "/" is the root
+			// without its slash.
+			Assert.Equal(new[] { site.Root, site.Url("/d1/d2/q.html?a=1"), site.Url("/d1/d2/y.html"), site.Url("/d1/x.html"), site.Url("/top.html"), site.Url("/up.html") }, Sorted(queued));
 			Assert.Equal(new[] { "private-page.html" }, Sorted(filtered));
 			Assert.Equal(0, Processor.threadCount);
 		}
@@ -75,6 +76,8 @@ namespace JalveBex.Tests
 			webprocess web = new webprocess(5000, true);
 			Assert.Equal("<html><body>page a</body></html>", web.GetHTML(site.Url("/a.html")));
 			Assert.Equal(webprocess.ResponseCodes.OK, web.ResponseCode);
+			Assert.Equal("", web.GetHTML("not an address"));
+			Assert.Equal(webprocess.ResponseCodes.Other, web.ResponseCode);
 			Assert.Equal("", web.GetHTML(site.Url("/missing.html")));
 			Assert.Equal(webprocess.ResponseCodes.FileNotFound, web.ResponseCode);
 			string root = site.Root;

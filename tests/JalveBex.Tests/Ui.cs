@@ -129,7 +129,7 @@ namespace JalveBex.Tests
 			{ "/via-redirect.html", "found through the redirect" },
 			{ "/slow.html", "slow" },
 			{ "/d1/", "<a href=\"z.html\">Z</a>" },
-			{ "/d1/d2/p.html", "<a href=\"../../../up.html\">up</a> <a href=\"../x.html\">X</a> <a href=\"y.html\">Y</a> <a href=\"q.html?a=1\">Q</a> <a href=\"/\">home</a> <a href=\"private-page.html\">P</a>" },
+			{ "/d1/d2/p.html", "<a href=\"../../../up.html\">up</a> <a href=\"../x.html\">X</a> <a href=\"y.html\">Y</a> <a href=\"q.html?a=1\">Q</a> <a href=\"/\">home</a> <a href=\"private-page.html\">P</a> <a href=\"../../../d3/../top.html\">top</a>" },
 		};
 
 		public Site()
