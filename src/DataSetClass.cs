@@ -85,7 +85,7 @@ namespace JalveBex
 		/// <summary>
 		/// Updates a row in the url table
 		/// </summary>
-		public void uptadeUrlRow(DataRow dr, string url, string lastMod, string changeFreq, string priority)
+		public void updateUrlRow(DataRow dr, string url, string lastMod, string changeFreq, string priority)
 		{
 			//update with new values from gui.
 			dr["loc"] = url;

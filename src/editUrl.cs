@@ -221,7 +221,7 @@ namespace JalveBex
 
 		protected virtual void buttonSave_Click(object sender, System.EventArgs e)
 		{
-			this.dataseturls.uptadeUrlRow(this.row, loc(), lastMod(), changeFreq(), priority());
+			this.dataseturls.updateUrlRow(this.row, loc(), lastMod(), changeFreq(), priority());
 			this.DialogResult = DialogResult.OK;
 		}
 
