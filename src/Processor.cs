@@ -262,19 +262,6 @@ namespace JalveBex
         }
 
         /// <summary>
-        /// Same result as generateUrlRootDir for the same arguments.
-        /// </summary>
-        public string urlt(string[] sarray, int i)
-        {
-            string result = "http:";
-            for (int j = 1; j < sarray.Length - i; j++)
-            {
-                result = result + "/" + sarray[j];
-            }
-            return result;
-        }
-
-        /// <summary>
         /// Plain substring match, case-sensitive: any filter text found anywhere in the address
         /// excludes it. An empty filter string matches every address.
         /// </summary>
