@@ -1589,7 +1589,6 @@ namespace JalveBex
 				this.TimeOut = Convert.ToInt32(opt.numericUpTimeOut.Value);
 				this.WaitingTime = Convert.ToInt32(opt.comboBoxWaitBetween.Text);
 				this.filters = opt.textBoxFilters.Text;
-				this.redirect=true;
 				this.redirect = opt.checkBoxAllowRedirect.Checked;				
 			}			
 
@@ -1854,7 +1853,6 @@ namespace JalveBex
 				{
 				string datem;
 				DateTime fecha;
-			    fecha = new DateTime();
 				// The picker text is parsed back into a date in the current culture.
 				fecha = DateTime.Parse(this.LastChangedDateTimePicker.Text);
 				// The "s" format is sortable, yyyy-MM-ddTHH:mm:ss.
@@ -1978,11 +1976,10 @@ namespace JalveBex
 			// only when cancelop is set.
 			while((Processor.threadCount >0 && !cancelop) || (urlsToProcess.Count >0 && !cancelop))
 			{
-				int threads=MaxThreads; 	
 			
 				// A new worker starts only while fewer than MaxThreads are running. Otherwise the
 				// round only waits.
-				if(urlsToProcess.Count >0 && Processor.threadCount < threads)
+				if(urlsToProcess.Count >0 && Processor.threadCount < MaxThreads)
 				{
 					string newext = (string)urlsToProcess.Pop();			
 					// The Contains check keeps a URL from getting a second row in the processed
@@ -2183,7 +2180,6 @@ namespace JalveBex
 			
 			TableStyles.MappingName = "url";			
 			DataGridTextBoxColumn StyleLOC = new DataGridTextBoxColumn();
-			StyleLOC = new DataGridTextBoxColumn();
 			StyleLOC.MappingName = "loc";
 			StyleLOC.HeaderText = "Urls Processed";
 			StyleLOC.Width = 708;			
@@ -2404,10 +2400,10 @@ namespace JalveBex
 			this.chart1.OpenData(SoftwareFX.ChartFX.Lite.COD.Values, 0,4);
 			// Each slot reads a table set up by the last crawl. dtFilteredURLs exists only after
 			// GenerateResults has run.
-			this.chart1.Value[0, 0] = (double) this.datapros.DataSetUrls.Tables[0].Rows.Count;
-			this.chart1.Value[0, 1] = (double) this.dataseturls.DataSetUrls.Tables["url"].Rows.Count;
-			this.chart1.Value[0, 2] = (double) this.dtFailedURLs.Rows.Count;
-			this.chart1.Value[0, 3] = (double) this.dtFilteredURLs.Rows.Count;
+			this.chart1.Value[0, 0] = this.datapros.DataSetUrls.Tables[0].Rows.Count;
+			this.chart1.Value[0, 1] = this.dataseturls.DataSetUrls.Tables["url"].Rows.Count;
+			this.chart1.Value[0, 2] = this.dtFailedURLs.Rows.Count;
+			this.chart1.Value[0, 3] = this.dtFilteredURLs.Rows.Count;
 			this.chart1.CloseData(SoftwareFX.ChartFX.Lite.COD.Values);
 			
 			

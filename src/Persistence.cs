@@ -83,7 +83,7 @@ namespace JalveBex
                 // the DataTable has.
                 for (int j = 0; j < dGdResult.Columns.Count; j++)
                 {
-                    ret.Append("<td align='center'><b>" + WebUtility.HtmlEncode(dGdResult.Columns[j].ColumnName.ToString()) + "</b></td>");
+                    ret.Append("<td align='center'><b>" + WebUtility.HtmlEncode(dGdResult.Columns[j].ColumnName) + "</b></td>");
                 }
                 ret.Append("</tr>");
                 for (int i = 0; i < dGdResult.Rows.Count; i++)

@@ -75,7 +75,7 @@ namespace JalveBex
                 string sRoot = "http://" + objUri.Authority;
                 string urlp = m_URL;
                 ArrayList res = new ArrayList();
-                string[] sarray = new string[urlp.Length];
+                string[] sarray;
                 if (urlp.IndexOf("?") != -1)
                 {
                     urlp = urlp.Substring(0, urlp.IndexOf("?"));
@@ -148,7 +148,7 @@ namespace JalveBex
 
                 foreach (Match m in objPattern.Matches(sHTML))
                 {
-                    string sNext = m.Groups[1].Value.ToString();
+                    string sNext = m.Groups[1].Value;
                     //GET RID OF MAILTO (AND OTHER TYPES OF LINES)
                     if (!sNext.StartsWith("mailto") && !sNext.StartsWith("javascript") && !sNext.StartsWith("&#109;ailto") && !sNext.StartsWith(@"\"))
                     {
@@ -255,9 +255,8 @@ namespace JalveBex
             }
             finally
             {
-                Thread t = Thread.CurrentThread;
                 Interlocked.Decrement(ref threadCount);
-                t.Abort();
+                Thread.CurrentThread.Abort();
             }
         }
 

@@ -82,11 +82,9 @@ namespace JalveBex
 				{
 					sLastMod = row["lastmod"].ToString();
 				}
-				fDate = new DateTime();
 				// DateTime.Parse reads the text in the invariant culture and throws on text it
 				// cannot read, even for rows later skipped.
 				fDate = DateTime.Parse(sLastMod, CultureInfo.InvariantCulture);
-				DateTimeFormatInfo fi = new CultureInfo("en-US",false).DateTimeFormat;
 				sLastMod = fDate.ToString("s");
 				// Sortable format "s" gives yyyy-MM-ddTHH:mm:ss; the first 10 characters keep only
 				// yyyy-MM-dd.
@@ -103,7 +101,7 @@ namespace JalveBex
 			tw.Close();
 			// The writer over a StringWriter emits no declaration here, so a UTF-8 one is put in
 			// front by hand.
-			return '<' + "?xml version=" + '"' + "1.0" + '"' + " encoding=" + '"' + "UTF-8" + '"' + '?' + '>' + 
+			return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>" + 
 				"\n" + sw.ToString();
 	
 		}
